@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Mono.Data.Sqlite;
 
@@ -22,9 +21,11 @@ public class BAL
             cmd.Parameters.AddWithValue("@name", b.ProductNAME);
             cmd.Parameters.AddWithValue("@price", b.Price);
         }
-        cmd.Connection.Open();
-        cmd.ExecuteNonQuery();
-        cmd.Connection.Close();
+        using (cmd.Connection)
+        {
+            cmd.Connection.Open();
+            cmd.ExecuteNonQuery();
+        }
     }
     public DataTable reg_getData()
     {
